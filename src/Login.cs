@@ -1,0 +1,40 @@
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+namespace myControls
+{
+    public class Login : Control
+    {
+        public string Username
+        {
+            get
+            {
+                EnsureChildControls();
+                return ((TextBox)Controls[2]).Text;
+            }
+            set
+            {
+                EnsureChildControls();
+                ((TextBox)Controls[2]).Text = value;
+            }
+        }
+
+        public string Password
+        {
+            get
+            {
+                EnsureChildControls();
+                return ((TextBox)Controls[5]).Text;
+            }
+            set
+            {
+                EnsureChildControls();
+                ((TextBox)Controls[5]).Text = value;
+            }
+        }
+    }
+}
