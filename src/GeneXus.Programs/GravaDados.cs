@@ -5,9 +5,6 @@ using GeneXus.Data.NTier;
 using GeneXus.Application;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-using GeneXus.Resources;
-using GeneXus.Search;
-using GeneXus.Cron;
 using GeneXus.Core.genexus.common.ui;
 namespace GeneXus.Programs {
    public class gravadados : GXProcedure

@@ -5,14 +5,12 @@ using System.Web.Services;
 using System.Web.SessionState;
 using System.Xml.Serialization;
 using GeneXus.Application;
-using GeneXus.Cache;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Encryption;
 using GeneXus.Http;
 using GeneXus.Procedure;
-using GeneXus.Search;
 using GeneXus.Utils;
 using NpgsqlTypes;
 namespace GeneXus.Programs {

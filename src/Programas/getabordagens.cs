@@ -5,12 +5,10 @@ using System.Web.Services;
 using System.Web.SessionState;
 using System.Xml.Serialization;
 using GeneXus.Application;
-using GeneXus.Cache;
 using GeneXus.Data.NTier;
 using GeneXus.Encryption;
 using GeneXus.Http;
 using GeneXus.Procedure;
-using GeneXus.Search;
 using GeneXus.Utils;
 namespace GeneXus.Programs {
    public class getabordagens : GXProcedure

@@ -1,11 +1,9 @@
 using System;
 using GeneXus.Application;
-using GeneXus.Cache;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Secure;
-using GeneXus.Services;
 using GeneXus.Utils;
 namespace GeneXus.Programs {
    public class bodyabordagem : GXProcedure

@@ -5,22 +5,15 @@ using System.ServiceModel;
 using System.ServiceModel.Security;
 using GeneXus;
 using GeneXus.Application;
-using GeneXus.Cache;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Http;
-using GeneXus.Http.Server;
 using GeneXus.Http.Client;
-using GeneXus.Mail;
-using GeneXus.Search;
 using System.Data.SqlTypes;
 using GeneXus.Procedure;
-using GeneXus.XML;
 using GeneXus.Encryption;
-using GeneXus.Metadata;
 using GeneXus.Utils;
-using GeneXus.Resources;
 using System.Xml.Serialization;
 namespace GeneXus.Programs {
    public class contatos_bc : GXHttpHandler, IGxSilentTrn

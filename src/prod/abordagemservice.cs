@@ -4,12 +4,9 @@ using System.Threading;
 using GeneXus.Application;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-using GeneXus.Web;
-using GeneXus.Http.Server;
 using GeneXus.Encryption;
 using GeneXus.Http.Client;
 using System.Web.Security;
-using GeneXus.Services;
 using GeneXus.Data.NTier.ADO;
 namespace GeneXus.Programs {
 	public class abordagemservice : GXProcedure {

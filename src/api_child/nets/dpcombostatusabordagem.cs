@@ -1,8 +1,6 @@
 using GeneXus.Application;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
-using GeneXus.Messages;
-using GeneXus.Metadata;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using System;
