@@ -6,11 +6,13 @@ namespace GeneXus.Programs {
    {
       public SdtContatos( )
       {
+         getTransaction();
       }
 
       public SdtContatos( IGxContext context )
       {
          this.context = context;
+         getTransaction();
       }
 
       protected override IGxSilentTrn CreateTransaction( )

@@ -1,6 +1,7 @@
 // Stand-in for the GeneXus .NET runtime (GxClasses): the data layer the generated cursors run on,
 // over PostgreSQL through Npgsql. One connection and one transaction per data store of a context;
-// cursor SQL runs as written, its :name parameters bound in order of first appearance.
+// cursor SQL runs as written, its :name parameters bound in order of first appearance; strings go
+// untyped so that PostgreSQL takes the column's type (char(n) compares without trailing blanks).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -289,7 +290,11 @@ namespace GeneXus.Data.NTier
             if ( ! names.Contains(name) )
             {
                names.Add(name);
-               command.Parameters.Add(new NpgsqlParameter(name, values.Get(names.Count) ?? DBNull.Value));
+               object value = values.Get(names.Count) ?? DBNull.Value;
+               NpgsqlParameter parameter = new NpgsqlParameter(name, value);
+               if ( value is string )
+                  parameter.NpgsqlDbType = NpgsqlTypes.NpgsqlDbType.Unknown;
+               command.Parameters.Add(parameter);
             }
             return "@" + name;
          });
