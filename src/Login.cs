@@ -36,5 +36,15 @@ namespace myControls
                 ((TextBox)Controls[5]).Text = value;
             }
         }
+
+        protected override void CreateChildControls()
+        {
+            Controls.Add(new LiteralControl("Username:"));
+            Controls.Add(new LiteralControl("<br />"));
+            Controls.Add(new TextBox { ID = "Username" });
+            Controls.Add(new LiteralControl("<br />Password:"));
+            Controls.Add(new LiteralControl("<br />"));
+            Controls.Add(new TextBox { ID = "Password", TextMode = TextBoxMode.Password });
+        }
     }
 }

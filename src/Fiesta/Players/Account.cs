@@ -1,0 +1,12 @@
+namespace Fiesta.Players
+{
+    public class Account
+    {
+        public readonly uint ID;
+
+        public Account(uint id)
+        {
+            ID = id;
+        }
+    }
+}
