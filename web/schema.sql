@@ -76,3 +76,10 @@ CREATE TABLE IF NOT EXISTS Abordagem (
   AbordagemSincronizado boolean NOT NULL DEFAULT false,
   AbordagemSincDataHora timestamp NOT NULL DEFAULT '0001-01-01'
 );
+
+CREATE TABLE IF NOT EXISTS Perda (
+  PerdaGuid   uuid NOT NULL PRIMARY KEY,
+  ContatosCod varchar(10) NOT NULL,
+  PerdaData   date NOT NULL,
+  PerdaMotivo varchar(200) NOT NULL
+);

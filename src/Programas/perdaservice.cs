@@ -54,6 +54,7 @@ namespace GeneXus.Programs {
          DataStoreUtil.LoadDataStores( context);
          dsDefault = context.GetDataStore("Default");
          IsMain = true;
+         AV8SdtPerda = new SdtsdtPerda( context);
          context.SetDefaultTheme("WorkWithPlusTheme");
       }
 

@@ -39,7 +39,7 @@ namespace GeneXus.Application
       void SetSoapErr( int err, string msg );
       GxLocation GetLocation( string name );
       string GetCookie( string name );
-      int SetCookie( string name, string value, string path, DateTime expires, string domain, int secure );
+      short SetCookie( string name, string value, string path, DateTime expires, string domain, int secure );
       bool WillRedirect( );
       void Redirect( string url );
    }
@@ -179,7 +179,7 @@ namespace GeneXus.Application
          return cookie == null ? "" : cookie.Value;
       }
 
-      public int SetCookie( string name, string value, string path, DateTime expires, string domain, int secure )
+      public short SetCookie( string name, string value, string path, DateTime expires, string domain, int secure )
       {
          if ( HttpContext == null )
             return 0;

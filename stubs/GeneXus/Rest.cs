@@ -160,7 +160,7 @@ namespace GeneXus.Application
       protected void ErrorCheck( IGxSilentTrn trn )
       {
          GXBaseCollection<SdtMessages_Message> messages = trn.GetMessages().ToMessages();
-         bool notFound = messages.Any(m => m.gxTpr_Id == "PrimaryKeyNotFound");
+         bool notFound = messages.Any(m => m.gxTpr_Id.EndsWith("KeyNotFound"));
          SetError(notFound ? "404" : "400", string.Join(Environment.NewLine, messages.Select(m => m.gxTpr_Description)));
          error["error"]["messages"] = messages.ToJArray();
       }
