@@ -3,7 +3,6 @@ using GeneXus.Application;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Procedure;
-using GeneXus.Secure;
 using GeneXus.Utils;
 namespace GeneXus.Programs {
    public class bodyabordagem : GXProcedure

@@ -79,6 +79,7 @@ namespace GeneXus.Programs {
 			this.AV24isError = false ;
 			initialize();
 			executePrivate();
+			this.AV24isError = (AV12Messages.Count > 0);
 			aP1_isError=this.AV24isError;
 		}
 

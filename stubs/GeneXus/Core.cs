@@ -51,3 +51,15 @@ namespace GeneXus.Core.genexus.common
       }
    }
 }
+
+namespace GeneXus.Core.genexus.client
+{
+   public class SdtClientInformation
+   {
+      public SdtClientInformation( IGxContext context )
+      {
+      }
+
+      public string gxTpr_Appversionname { get; } = "";
+   }
+}

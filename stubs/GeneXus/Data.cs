@@ -289,7 +289,9 @@ namespace GeneXus.Data.NTier
             if ( ! names.Contains(name) )
             {
                names.Add(name);
-               command.Parameters.Add(new NpgsqlParameter(name, values.Get(names.Count) ?? DBNull.Value));
+               // Text goes without trailing blanks, so that it matches char(n) columns as GeneXus pads them.
+               object value = values.Get(names.Count);
+               command.Parameters.Add(new NpgsqlParameter(name, (value as string)?.TrimEnd(' ') ?? value ?? DBNull.Value));
             }
             return "@" + name;
          });

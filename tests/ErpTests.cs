@@ -1,0 +1,119 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Threading;
+using GeneXus.Http;
+using GeneXus.Programs;
+using GeneXus.Utils;
+using Npgsql;
+using Xunit;
+
+// loginwsweb, abordagemgrava, servicoshttp and consomeservicosrest against the ERP and Telegram stand-in.
+public class ErpTests
+{
+   static ErpTests( )
+   {
+      ErpStub.Program.Start(8089, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "users.xml"));
+   }
+
+   public ErpTests( )
+   {
+      Sql("INSERT INTO EmpresaFilial VALUES ('09.04', 'Filial Modelo', 1, '127.0.0.1', 8089, '/ws/', '', 'T0K3N') ON CONFLICT (EmpresaFilialCod) DO UPDATE SET EmpresaFilialHost = '127.0.0.1', EmpresaFiliaPort = 8089, EmpresaFilialBaseUrl = '/ws/', EmpresaFilialTelegram = 'T0K3N'");
+      new GxWebSession(null).Destroy();
+   }
+
+   static long Sql( string sql )
+   {
+      using ( NpgsqlConnection db = new NpgsqlConnection(GeneXus.Application.GxContext.Setting("Connection-Default", "")) )
+      {
+         db.Open();
+         return Convert.ToInt64(new NpgsqlCommand(sql, db).ExecuteScalar() ?? 0L);
+      }
+   }
+
+   static string Recorded( )
+   {
+      return new WebClient().DownloadString("http://127.0.0.1:8089/recorded");
+   }
+
+   static long Rows( )
+   {
+      return Sql("SELECT (SELECT count(*) FROM Contatos WHERE ContatosCodUsu = '000123') * 100 + (SELECT count(*) FROM ContAgenda WHERE ContatosCod IN ('C00001', 'C00002')) * 10 + (SELECT count(*) FROM ULTCON WHERE ContatosCod = 'C00001')");
+   }
+
+   [Fact]
+   public void LoginwswebSyncsTheBranch( )
+   {
+      Sql("DELETE FROM ULTCON WHERE ContatosCod = 'C00001'; DELETE FROM ContAgenda WHERE ContatosCod IN ('C00001', 'C00002'); DELETE FROM Contatos WHERE ContatosCodUsu = '000123'");
+      Assert.Contains("Usuario ou senha invalidos.", new loginwsweb().executeUdp("09.04", "maria", "errada"));
+      Assert.Equal(0, Rows());
+      Assert.Equal("", new loginwsweb().executeUdp("09.04", "maria", "123"));
+      Assert.Equal("", new loginwsweb().executeUdp("09.04", "maria", "123"));
+      Assert.Equal(321, Rows());
+      Assert.Equal(1, Sql("SELECT count(*) FROM Contatos WHERE ContatosCod = 'V00001' AND ContatosVizinhanca"));
+      SdtsdtSessao sessao;
+      new getsessaoweb().execute(out sessao);
+      Assert.Equal("MARIA SOUZA|000123|09.04", sessao.gxTpr_User + "|" + sessao.gxTpr_Usuariocod + "|" + sessao.gxTpr_Empresafilialcod);
+      Assert.Contains("\"Username\":\"maria\"", new GxWebSession(null).Get("WWPContext"));
+   }
+
+   static GXBaseCollection<SdtMessages_Message> Grava( string user, string texto )
+   {
+      SdtsdtSessao sessao = new SdtsdtSessao { gxTpr_User = user, gxTpr_Usuario = "MARIA SOUZA", gxTpr_Userid = "000045", gxTpr_Password = user, gxTpr_Empresafilialcod = "09.04" };
+      new setsessaoweb().execute(sessao);
+      GXBaseCollection<SdtsdtAbordagem> visitas = new GXBaseCollection<SdtsdtAbordagem>();
+      visitas.Add(new SdtsdtAbordagem { gxTpr_Contatoscod = "C00001", gxTpr_Contatosnome = "AUTO CENTER", gxTpr_Loja = "01", gxTpr_Abordagemstatusabordagem = "010", gxTpr_Abordagem = texto, gxTpr_Abordagemdatahora = new DateTime(2022, 3, 15, 10, 30, 0), gxTpr_Dias = 7 }, 0);
+      visitas.Add(new SdtsdtAbordagem { gxTpr_Contatoscod = "C00002", gxTpr_Abordagem = "sem status" }, 0);
+      new setabordagens().execute(visitas);
+      GXBaseCollection<SdtMessages_Message> messages;
+      new abordagemgrava().execute(ref sessao, false, out messages);
+      return messages;
+   }
+
+   [Fact]
+   public void AbordagemgravaSendsTheVisitsWithAStatus( )
+   {
+      string texto = "Visita " + Guid.NewGuid();
+      Assert.Empty(Grava("MARIA", texto));
+      Assert.Contains("<ns:CODCLI>C00001</ns:CODCLI><ns:CONTATOPRODUTIVO>0</ns:CONTATOPRODUTIVO><ns:DATACONTATO>15/03/22 10:30</ns:DATACONTATO><ns:DIASPROXIMAVISITA>7</ns:DIASPROXIMAVISITA><ns:HISTORICOABORDAGEM>" + texto, Recorded());
+      Assert.Contains("<ns:STATUSDAABORDAGEM>010</ns:STATUSDAABORDAGEM>", Recorded());
+      GXBaseCollection<SdtsdtAbordagem> staged;
+      new getabordagens().execute(out staged);
+      Assert.Equal("C00002", ((SdtsdtAbordagem)staged.Item(1)).gxTpr_Contatoscod);
+      Assert.Single(staged);
+      for ( int i = 0; i < 100 && ! Recorded().Contains("Status: 010\nPessoa: \n" + texto); i++ )
+         Thread.Sleep(100);
+      Assert.Contains("webhook/T0K3N: Abordagem de MARIA SOUZA (filial 09.04)\nCliente: C00001/01 - AUTO CENTER\nData: 15/03/22 10:30\nStatus: 010\nPessoa: \n" + texto, Recorded());
+   }
+
+   [Fact]
+   public void AbordagemgravaWithoutLoginSendsNothing( )
+   {
+      string before = Recorded();
+      Assert.Equal("Erro ao gravar os dados.", ((SdtMessages_Message)Grava("", "Visita").Item(1)).gxTpr_Description);
+      Thread.Sleep(1000);
+      Assert.Equal(before, Recorded());
+   }
+
+   [Fact]
+   public void HttpProceduresGiveTheBodyOrCsr01( )
+   {
+      foreach ( bool rest in new[] { true, false } )
+      {
+         foreach ( string url in new[] { "webhook/x", "/nada" } )
+         {
+            SdtservicesSdt call = new SdtservicesSdt { gxTpr_Host = "127.0.0.1", gxTpr_Port = 8089, gxTpr_Body = "{\"text\":\"oi\"}" };
+            string result;
+            GXBaseCollection<SdtMessages_Message> messages;
+            if ( rest )
+               new consomeservicosrest().execute(call, "POST", url, out result, out messages);
+            else
+               new servicoshttp().execute(call, "POST", url, out result, out messages);
+            if ( url == "/nada" )
+               Assert.Equal("1|404 - . Not Found|", messages.Count + "|" + ((SdtMessages_Message)messages.Item(1)).gxTpr_Description + "|" + result);
+            else
+               Assert.Equal("{\"ok\":true}|0", result + "|" + messages.Count);
+         }
+      }
+   }
+}
