@@ -5,7 +5,6 @@ using System.Threading;
 using GeneXus.Http;
 using GeneXus.Programs;
 using GeneXus.Utils;
-using Npgsql;
 using Xunit;
 
 // loginwsweb, abordagemgrava, servicoshttp and consomeservicosrest against the ERP and Telegram stand-in.
@@ -18,17 +17,7 @@ public class ErpTests
 
    public ErpTests( )
    {
-      Sql("INSERT INTO EmpresaFilial VALUES ('09.04', 'Filial Modelo', 1, '127.0.0.1', 8089, '/ws/', '', 'T0K3N') ON CONFLICT (EmpresaFilialCod) DO UPDATE SET EmpresaFilialHost = '127.0.0.1', EmpresaFiliaPort = 8089, EmpresaFilialBaseUrl = '/ws/', EmpresaFilialTelegram = 'T0K3N'");
-      new GxWebSession(null).Destroy();
-   }
-
-   static long Sql( string sql )
-   {
-      using ( NpgsqlConnection db = new NpgsqlConnection(GeneXus.Application.GxContext.Setting("Connection-Default", "")) )
-      {
-         db.Open();
-         return Convert.ToInt64(new NpgsqlCommand(sql, db).ExecuteScalar() ?? 0L);
-      }
+      Db.Exec("INSERT INTO EmpresaFilial VALUES ('09.04', 'Filial Modelo', 1, '127.0.0.1', 8089, '/ws/', '', 'T0K3N') ON CONFLICT (EmpresaFilialCod) DO UPDATE SET EmpresaFilialHost = '127.0.0.1', EmpresaFiliaPort = 8089, EmpresaFilialBaseUrl = '/ws/', EmpresaFilialTelegram = 'T0K3N'");
    }
 
    static string Recorded( )
@@ -38,19 +27,19 @@ public class ErpTests
 
    static long Rows( )
    {
-      return Sql("SELECT (SELECT count(*) FROM Contatos WHERE ContatosCodUsu = '000123') * 100 + (SELECT count(*) FROM ContAgenda WHERE ContatosCod IN ('C00001', 'C00002')) * 10 + (SELECT count(*) FROM ULTCON WHERE ContatosCod = 'C00001')");
+      return Convert.ToInt64(Db.Scalar("SELECT (SELECT count(*) FROM Contatos WHERE ContatosCodUsu = '000123') * 100 + (SELECT count(*) FROM ContAgenda WHERE ContatosCod IN ('C00001', 'C00002')) * 10 + (SELECT count(*) FROM ULTCON WHERE ContatosCod = 'C00001')"));
    }
 
    [Fact]
    public void LoginwswebSyncsTheBranch( )
    {
-      Sql("DELETE FROM ULTCON WHERE ContatosCod = 'C00001'; DELETE FROM ContAgenda WHERE ContatosCod IN ('C00001', 'C00002'); DELETE FROM Contatos WHERE ContatosCodUsu = '000123'");
+      Db.Exec("DELETE FROM ULTCON WHERE ContatosCod = 'C00001'; DELETE FROM ContAgenda WHERE ContatosCod IN ('C00001', 'C00002'); DELETE FROM Contatos WHERE ContatosCodUsu = '000123'");
       Assert.Contains("Usuario ou senha invalidos.", new loginwsweb().executeUdp("09.04", "maria", "errada"));
       Assert.Equal(0, Rows());
       Assert.Equal("", new loginwsweb().executeUdp("09.04", "maria", "123"));
       Assert.Equal("", new loginwsweb().executeUdp("09.04", "maria", "123"));
       Assert.Equal(321, Rows());
-      Assert.Equal(1, Sql("SELECT count(*) FROM Contatos WHERE ContatosCod = 'V00001' AND ContatosVizinhanca"));
+      Assert.Equal(1, Db.Count("Contatos WHERE ContatosCod = 'V00001' AND ContatosVizinhanca"));
       SdtsdtSessao sessao;
       new getsessaoweb().execute(out sessao);
       Assert.Equal("MARIA SOUZA|000123|09.04", sessao.gxTpr_User + "|" + sessao.gxTpr_Usuariocod + "|" + sessao.gxTpr_Empresafilialcod);

@@ -4,15 +4,12 @@ using GeneXus.Utils;
 namespace GeneXus.Programs {
    public class SdtContatos : GxSilentTrnSdt
    {
-      public SdtContatos( )
+      public SdtContatos( ) : base(null)
       {
-         getTransaction();
       }
 
-      public SdtContatos( IGxContext context )
+      public SdtContatos( IGxContext context ) : base(context)
       {
-         this.context = context;
-         getTransaction();
       }
 
       protected override IGxSilentTrn CreateTransaction( )

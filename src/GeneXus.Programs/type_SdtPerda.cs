@@ -7,14 +7,13 @@ using Newtonsoft.Json.Linq;
 namespace GeneXus.Programs {
    public class SdtPerda : GxSilentTrnSdt
    {
-      public SdtPerda( )
+      public SdtPerda( ) : base(null)
       {
       }
 
-      public SdtPerda( IGxContext context )
+      public SdtPerda( IGxContext context ) : base(context)
       {
-         this.context = context;
-         getTransaction().SetMode("INS");
+         trn.SetMode("INS");
       }
 
       protected override IGxSilentTrn CreateTransaction( )

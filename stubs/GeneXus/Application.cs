@@ -52,7 +52,7 @@ namespace GeneXus.Application
          {"GXM_del", "Não é possível excluir: existem registros de {0}"}, {"GXM_sucadded", "Dados adicionados com sucesso."},
          {"GXM_sucupdated", "Dados atualizados com sucesso."}, {"GXM_sucdeleted", "Dados excluídos com sucesso."},
          {"GXM_getbeforeupd", "É preciso obter o registro antes de atualizá-lo"}, {"GXM_recdeleted", "O registro foi excluído por outro usuário"},
-         {"GXM_unexp", "Erro inesperado"}, {"GXM_mustconfirm", "É preciso confirmar"}
+         {"GXM_unexp", "Erro inesperado"}
       };
       readonly Dictionary<string, GxDataStore> dataStores = new Dictionary<string, GxDataStore>();
       readonly Dictionary<string, GxLocation> locations = new Dictionary<string, GxLocation>();

@@ -36,13 +36,12 @@ namespace GeneXus.Data.NTier
    [Flags]
    public enum GxErrorMask
    {
-      GX_NOMASK = 0, GX_MASKNOTFOUND = 1, GX_MASKDUPKEY = 2, GX_MASKLOOPLOCK = 4, GX_MASKOBJEXIST = 8,
-      GX_MASKFOREIGNKEY = 16, GX_ROLLBACKSAVEPOINT = 32
+      GX_NOMASK = 0, GX_MASKNOTFOUND = 1, GX_MASKLOOPLOCK = 2, GX_ROLLBACKSAVEPOINT = 4
    }
 
-   public enum GxCacheFrequency { OFF, TIME_TO_TIME, HARDLY_EVER, ALMOST_NEVER }
+   public enum GxCacheFrequency { OFF }
 
-   public enum GXType { Char, VarChar, LongVarChar, Date, DateTime, Int16, Int32, Int64, Number, Boolean, UniqueIdentifier }
+   public enum GXType { Char, Date, DateTime, Int32, Boolean }
 
    public class ParDef
    {
@@ -70,12 +69,8 @@ namespace GeneXus.Data.NTier
    {
       string getString( int id, int size );
       string getVarchar( int id );
-      string getLongVarchar( int id );
       short getShort( int id );
       int getInt( int id );
-      long getLong( int id );
-      decimal getDecimal( int id );
-      double getDouble( int id );
       bool getBool( int id );
       Guid getGuid( int id );
       DateTime getGXDate( int id );
@@ -410,10 +405,6 @@ namespace GeneXus.Data.NTier.ADO
          return (Value(id) ?? "").ToString();
       }
 
-      public string getLongVarchar( int id )
-      {
-         return getVarchar(id);
-      }
 
       public short getShort( int id )
       {
@@ -425,20 +416,8 @@ namespace GeneXus.Data.NTier.ADO
          return Convert.ToInt32(Value(id) ?? 0);
       }
 
-      public long getLong( int id )
-      {
-         return Convert.ToInt64(Value(id) ?? 0);
-      }
 
-      public decimal getDecimal( int id )
-      {
-         return Convert.ToDecimal(Value(id) ?? 0);
-      }
 
-      public double getDouble( int id )
-      {
-         return Convert.ToDouble(Value(id) ?? 0);
-      }
 
       public bool getBool( int id )
       {

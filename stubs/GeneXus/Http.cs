@@ -9,8 +9,6 @@ namespace GeneXus.Http
    {
       void Set( string key, string value );
       string Get( string key );
-      void Remove( string key );
-      void Destroy( );
    }
 
    public class GxWebSession : IGxSession
@@ -46,22 +44,5 @@ namespace GeneXus.Http
             return processStore.TryGetValue(key, out value) ? value : "";
       }
 
-      public void Remove( string key )
-      {
-         if ( InRequest )
-            httpContext.Session.Remove(key);
-         else
-            lock ( processStore )
-               processStore.Remove(key);
-      }
-
-      public void Destroy( )
-      {
-         if ( InRequest )
-            httpContext.Session.Clear();
-         else
-            lock ( processStore )
-               processStore.Clear();
-      }
    }
 }

@@ -125,12 +125,6 @@ namespace GeneXus.Utils
          return now.AddTicks(-(now.Ticks % TimeSpan.TicksPerSecond));
       }
 
-      public static DateTime NowMS( IGxContext context )
-      {
-         DateTime now = DateTime.Now;
-         return now.AddTicks(-(now.Ticks % TimeSpan.TicksPerMillisecond));
-      }
-
       public static DateTime Today( IGxContext context )
       {
          return DateTime.Today;
@@ -372,11 +366,6 @@ namespace GeneXus.Utils
    {
       readonly List<SdtMessages_Message> items = new List<SdtMessages_Message>();
 
-      public int ItemCount
-      {
-         get { return items.Count; }
-      }
-
       public void addItem( string text )
       {
          addItem(text, "", 0, "");
@@ -400,11 +389,6 @@ namespace GeneXus.Utils
       public string getItemValue( int index )
       {
          return index >= 1 && index <= items.Count ? items[index - 1].gxTpr_Id : "";
-      }
-
-      public string getItemText( int index )
-      {
-         return index >= 1 && index <= items.Count ? items[index - 1].gxTpr_Description : "";
       }
 
       public void removeAllItems( )
@@ -444,7 +428,16 @@ namespace GeneXus.Utils
    // The SDT of a business component: its operations run through its transaction (trn).
    public abstract class GxSilentTrnSdt : GxUserType
    {
-      IGxSilentTrn transaction;
+      readonly IGxSilentTrn transaction;
+
+      // The transaction starts with the SDT and gives it its initial values (a new context when none).
+      protected GxSilentTrnSdt( IGxContext context )
+      {
+         this.context = context ?? new GxContext();
+         transaction = CreateTransaction();
+         transaction.initialize();
+         transaction.SetSDT(this, 1);
+      }
 
       public abstract string gxTpr_Mode { get; set; }
 
@@ -457,19 +450,11 @@ namespace GeneXus.Utils
 
       public IGxSilentTrn trn
       {
-         get { return getTransaction(); }
+         get { return transaction; }
       }
 
       public IGxSilentTrn getTransaction( )
       {
-         if ( transaction == null )
-         {
-            if ( context == null )
-               context = new GxContext();
-            transaction = CreateTransaction();
-            transaction.initialize();
-            transaction.SetSDT(this, 1);
-         }
          return transaction;
       }
 
@@ -505,7 +490,6 @@ namespace GeneXus.Utils
 
       public void Delete( )
       {
-         getTransaction();
          gxTpr_Mode = "DLT";
          getTransaction().Save();
       }
