@@ -91,11 +91,17 @@ public class AppTests
       new headeradd().execute("Accept", "text/xml", ref headers);
       new headeradd().execute("X-Id", "7", ref headers);
       Assert.Equal("[{\"Key\":\"Accept\",\"Value\":\"text/xml\"},{\"Key\":\"X-Id\",\"Value\":\"7\"}]", headers.ToJSonString(false));
+      Assert.Equal("[{\"Key\":\"Accept\",\"Value\":\"text/xml\"}]", new headeradd().executeUdp("Accept", "text/xml").ToJSonString(false));
 
       GXBaseCollection<SdtMessages_Message> messages = new GXBaseCollection<SdtMessages_Message>();
       new messageadd().execute("ws", "Falhou", 1, ref messages);
       Assert.Equal("Falhou", messages.Single().gxTpr_Description);
       Assert.Equal(1, messages.Single().gxTpr_Type);
+      Assert.Equal("ws", messages.Single().gxTpr_Id);
+      Assert.Equal("Falhou", new messageadd().executeUdp("ws", "Falhou", 1).Single().gxTpr_Description);
+      string senha = "123";
+      SdtsdtSessao sessao = new SdtsdtSessao();
+      Assert.Empty(new gravadados().executeUdp("maria", ref senha, new SdtWSDLMZ001STUSRS(), ref sessao));
    }
 
    [Fact]

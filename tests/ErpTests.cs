@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Threading;
 using GeneXus.Http;
@@ -17,7 +18,7 @@ public class ErpTests
 
    public ErpTests( )
    {
-      Db.Exec("INSERT INTO EmpresaFilial VALUES ('09.04', 'Filial Modelo', 1, '127.0.0.1', 8089, '/ws/', '', 'T0K3N') ON CONFLICT (EmpresaFilialCod) DO UPDATE SET EmpresaFilialHost = '127.0.0.1', EmpresaFiliaPort = 8089, EmpresaFilialBaseUrl = '/ws/', EmpresaFilialTelegram = 'T0K3N'");
+      Db.Exec("INSERT INTO EmpresaFilial VALUES ('09.04', 'Filial Modelo', 1, '127.0.0.1', 8089, '/ws/', '', 'T0K3N') ON CONFLICT (EmpresaFilialCod) DO UPDATE SET EmpresaFilialHost = '127.0.0.1', EmpresaFiliaPort = 8089, EmpresaFilialBaseUrl = '/ws/', EmpresaFilialUrl = '', EmpresaFilialTelegram = 'T0K3N'");
    }
 
    static string Recorded( )
@@ -36,6 +37,11 @@ public class ErpTests
       Db.Exec("DELETE FROM ULTCON WHERE ContatosCod = 'C00001'; DELETE FROM ContAgenda WHERE ContatosCod IN ('C00001', 'C00002'); DELETE FROM Contatos WHERE ContatosCodUsu = '000123'");
       Assert.Contains("Usuario ou senha invalidos.", new loginwsweb().executeUdp("09.04", "maria", "errada"));
       Assert.Equal(0, Rows());
+      // a branch whose URL is https is called over TLS, which this plain-HTTP stand-in does not speak
+      Db.Exec("UPDATE EmpresaFilial SET EmpresaFilialUrl = 'https://127.0.0.1:8089/' WHERE EmpresaFilialCod = '09.04'");
+      Assert.NotEqual("", new loginwsweb().executeUdp("09.04", "maria", "123"));
+      Assert.Equal(0, Rows());
+      Db.Exec("UPDATE EmpresaFilial SET EmpresaFilialUrl = '' WHERE EmpresaFilialCod = '09.04'");
       Assert.Equal("", new loginwsweb().executeUdp("09.04", "maria", "123"));
       Assert.Equal("", new loginwsweb().executeUdp("09.04", "maria", "123"));
       Assert.Equal(321, Rows());
@@ -46,13 +52,15 @@ public class ErpTests
       Assert.Contains("\"Username\":\"maria\"", new GxWebSession(null).Get("WWPContext"));
    }
 
-   static GXBaseCollection<SdtMessages_Message> Grava( string user, string texto )
+   static GXBaseCollection<SdtMessages_Message> Grava( string user, string texto, params string[] outros )
    {
       SdtsdtSessao sessao = new SdtsdtSessao { gxTpr_User = user, gxTpr_Usuario = "MARIA SOUZA", gxTpr_Userid = "000045", gxTpr_Password = user, gxTpr_Empresafilialcod = "09.04" };
       new setsessaoweb().execute(sessao);
       GXBaseCollection<SdtsdtAbordagem> visitas = new GXBaseCollection<SdtsdtAbordagem>();
       visitas.Add(new SdtsdtAbordagem { gxTpr_Contatoscod = "C00001", gxTpr_Contatosnome = "AUTO CENTER", gxTpr_Loja = "01", gxTpr_Abordagemstatusabordagem = "010", gxTpr_Abordagem = texto, gxTpr_Abordagemdatahora = new DateTime(2022, 3, 15, 10, 30, 0), gxTpr_Dias = 7 }, 0);
       visitas.Add(new SdtsdtAbordagem { gxTpr_Contatoscod = "C00002", gxTpr_Abordagem = "sem status" }, 0);
+      foreach ( string cliente in outros )
+         visitas.Add(new SdtsdtAbordagem { gxTpr_Contatoscod = cliente, gxTpr_Abordagemstatusabordagem = "010", gxTpr_Abordagem = texto }, 0);
       new setabordagens().execute(visitas);
       GXBaseCollection<SdtMessages_Message> messages;
       new abordagemgrava().execute(ref sessao, false, out messages);
@@ -62,7 +70,7 @@ public class ErpTests
    [Fact]
    public void AbordagemgravaSendsTheVisitsWithAStatus( )
    {
-      string texto = "Visita " + Guid.NewGuid();
+      string texto = "Visita \"" + Guid.NewGuid() + "\"\nC:\\pasta";
       Assert.Empty(Grava("MARIA", texto));
       Assert.Contains("<ns:CODCLI>C00001</ns:CODCLI><ns:CONTATOPRODUTIVO>0</ns:CONTATOPRODUTIVO><ns:DATACONTATO>15/03/22 10:30</ns:DATACONTATO><ns:DIASPROXIMAVISITA>7</ns:DIASPROXIMAVISITA><ns:HISTORICOABORDAGEM>" + texto, Recorded());
       Assert.Contains("<ns:STATUSDAABORDAGEM>010</ns:STATUSDAABORDAGEM>", Recorded());
@@ -73,6 +81,15 @@ public class ErpTests
       for ( int i = 0; i < 100 && ! Recorded().Contains("Status: 010\nPessoa: \n" + texto); i++ )
          Thread.Sleep(100);
       Assert.Contains("webhook/T0K3N: Abordagem de MARIA SOUZA (filial 09.04)\nCliente: C00001/01 - AUTO CENTER\nData: 15/03/22 10:30\nStatus: 010\nPessoa: \n" + texto, Recorded());
+   }
+
+   [Fact]
+   public void AbordagemgravaReportsALaterRefusalAndKeepsThatVisit( )
+   {
+      Assert.Equal("Erro ao gravar os dados.", Grava("MARIA", "Visita", "C99999").Single().gxTpr_Description);
+      GXBaseCollection<SdtsdtAbordagem> staged;
+      new getabordagens().execute(out staged);
+      Assert.Equal("C00002 C99999", string.Join(" ", staged.Select(v => v.gxTpr_Contatoscod)));
    }
 
    [Fact]

@@ -63,6 +63,7 @@ namespace GeneXus.Programs {
                                                                SdtWSDLMZ001STUSRS aP2_WSDLMZ001STUSRS ,
                                                                ref SdtsdtSessao aP3_sdtSessao )
       {
+         aP4_Messages = new GXBaseCollection<SdtMessages_Message>( context, "Message", "GeneXus");
          execute(aP0_User, ref aP1_Password, aP2_WSDLMZ001STUSRS, ref aP3_sdtSessao, ref aP4_Messages);
          return AV25Messages ;
       }

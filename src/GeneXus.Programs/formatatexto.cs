@@ -3,7 +3,7 @@ using GeneXus.Application;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 namespace GeneXus.Programs {
-   // The Telegram text of a visit. enviatelegram puts it as is into its JSON body: lines are split by \n.
+   // The Telegram text of a visit, one line each field.
    public class formatatexto : GXProcedure
    {
       public formatatexto( )
@@ -31,7 +31,7 @@ namespace GeneXus.Programs {
 
       void executePrivate( )
       {
-         AV10Texto = StringUtil.Format( "Abordagem de %1 (filial %2)\\nCliente: %3/%4 - %5\\nData: %6\\nStatus: %7\\nPessoa: %8\\n%9", StringUtil.Trim( AV8sdtSessao.gxTpr_Usuario), StringUtil.Trim( AV8sdtSessao.gxTpr_Empresafilialcod), StringUtil.Trim( AV9sdtAbordagem.gxTpr_Contatoscod), StringUtil.Trim( AV9sdtAbordagem.gxTpr_Loja), StringUtil.Trim( AV9sdtAbordagem.gxTpr_Contatosnome), context.localUtil.Format( AV9sdtAbordagem.gxTpr_Abordagemdatahora, "99/99/99 99:99"), StringUtil.Trim( AV9sdtAbordagem.gxTpr_Abordagemstatusabordagem), StringUtil.Trim( AV9sdtAbordagem.gxTpr_Abordagempessoa), StringUtil.Trim( AV9sdtAbordagem.gxTpr_Abordagem));
+         AV10Texto = StringUtil.Format( "Abordagem de %1 (filial %2)\nCliente: %3/%4 - %5\nData: %6\nStatus: %7\nPessoa: %8\n%9", StringUtil.Trim( AV8sdtSessao.gxTpr_Usuario), StringUtil.Trim( AV8sdtSessao.gxTpr_Empresafilialcod), StringUtil.Trim( AV9sdtAbordagem.gxTpr_Contatoscod), StringUtil.Trim( AV9sdtAbordagem.gxTpr_Loja), StringUtil.Trim( AV9sdtAbordagem.gxTpr_Contatosnome), context.localUtil.Format( AV9sdtAbordagem.gxTpr_Abordagemdatahora, "99/99/99 99:99"), StringUtil.Trim( AV9sdtAbordagem.gxTpr_Abordagemstatusabordagem), StringUtil.Trim( AV9sdtAbordagem.gxTpr_Abordagempessoa), StringUtil.Trim( AV9sdtAbordagem.gxTpr_Abordagem));
          cleanup();
       }
 

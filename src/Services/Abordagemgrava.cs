@@ -128,6 +128,7 @@ namespace GeneXus.Programs
       protected void S111( )
       {
          /* 'CHAMAWS' Routine */
+         AV13isOk = false;
          if ( AV15IsMsg )
          {
             new GeneXus.Core.genexus.common.ui.SdtProgress(context).gxTpr_Type = 0;
@@ -166,6 +167,7 @@ namespace GeneXus.Programs
          {
             new GeneXus.Core.genexus.common.ui.SdtProgress(context).hide();
             new messageadd(context ).execute( "", "Erro ao gravar os dados.",  1, ref  AV12Messages) ;
+            AV16sdtAbordagens.Add(AV9InSdtAbordagem, 0);
          }
          new setabordagens(context ).execute(  AV16sdtAbordagens) ;
          new GeneXus.Core.genexus.common.ui.SdtProgress(context).hide();

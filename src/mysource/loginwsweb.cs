@@ -324,7 +324,7 @@ namespace GeneXus.Programs {
          AV17Location.BaseUrl = StringUtil.Trim( AV35sdtConfig.gxTpr_Configbaseu);
          AV17Location.Timeout = (short)(AV35sdtConfig.gxTpr_Configtimeout);
          AV17Location.Port = (int)(AV35sdtConfig.gxTpr_Configport);
-         AV17Location.Secure = 0;
+         AV17Location.Secure = (short)((StringUtil.StrCmp(StringUtil.Substring( AV35sdtConfig.gxTpr_Configurl, 1, 8), "https://")==0) ? 1 : 0);
          AV17Location.CancelOnError = 2;
          new debug(context ).execute( "Empresa:"+ AV11EmpresafilialCod);
          new debug(context ).execute( "Host:"+AV17Location.Host);

@@ -3,7 +3,8 @@
 // One HTTP server on 127.0.0.1:  mono ErpStub.exe [port, 8089] [users file, users.xml beside the exe]
 //   POST *.apw, SOAP body USRLST (USUARIO, SENHA): the user's STUSR from the users file in USRLSTRESULT
 //        (CRET [T]); a wrong login or password gives CRET [F] with a CMESSAGE.
-//   POST *.apw, SOAP body INSEREABORDS: recorded, answers <INSEREABORDSRESULT>true</INSEREABORDSRESULT>.
+//   POST *.apw, SOAP body INSEREABORDS: recorded, answers <INSEREABORDSRESULT>true</INSEREABORDSRESULT>
+//        when its CODCLI is a client (STCLI) in the users file, else false.
 //        Any other call answers "Web Services : UNKNOW COMMAND".
 //   POST /webhook/<id>, JSON {"text": ...}: the text is recorded.
 //   GET /recorded: what was recorded, one entry after another. Anything else: 404.
@@ -84,7 +85,8 @@ namespace ErpStub
          else if ( call.Name.LocalName == "INSEREABORDS" )
          {
             Record(call.ToString(SaveOptions.DisableFormatting));
-            result = "true";
+            string client = call.Descendants().Where(e => e.Name.LocalName == "CODCLI").Select(e => e.Value).FirstOrDefault();
+            result = users.Descendants("STCLI").Any(c => (string)c.Element("CODCLI") == client) ? "true" : "false";
          }
          else
             return "Web Services : UNKNOW COMMAND";

@@ -41,6 +41,7 @@ namespace GeneXus.Programs {
       public GXBaseCollection<SdtservicesProperties> executeUdp( string aP0_Key ,
                                                                  string aP1_Value )
       {
+         aP2_servicesPropertiesCollection = new GXBaseCollection<SdtservicesProperties>( context, "servicesProperties", "FenralixAppU8");
          execute(aP0_Key, aP1_Value, ref aP2_servicesPropertiesCollection);
          return AV9servicesPropertiesCollection ;
       }

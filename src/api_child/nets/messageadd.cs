@@ -44,6 +44,7 @@ namespace GeneXus.Programs {
                                                                string aP1_Descricao ,
                                                                short aP2_MessageTypes )
       {
+         aP3_Messages = new GXBaseCollection<SdtMessages_Message>( context, "Message", "GeneXus");
          execute(aP0_Code, aP1_Descricao, aP2_MessageTypes, ref aP3_Messages);
          return AV11Messages ;
       }
@@ -80,6 +81,7 @@ namespace GeneXus.Programs {
 
       void executePrivate( )
       {
+         AV8Message.gxTpr_Id = AV12Code;
          AV8Message.gxTpr_Description = AV9Descricao;
          AV8Message.gxTpr_Type = AV10MessageTypes;
          AV11Messages.Add(AV8Message, 0);

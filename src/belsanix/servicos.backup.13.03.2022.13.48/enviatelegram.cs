@@ -82,7 +82,7 @@ namespace GeneXus.Programs
             AV8servicessdt.gxTpr_Port = 443;
             AV8servicessdt.gxTpr_Protocol = 1;
             AV8servicessdt.gxTpr_Timeout = 20;
-            AV8servicessdt.gxTpr_Body = StringUtil.Format( "{\"text\":\"%1\"}", AV9texto, "", "", "", "", "", "", "", "");
+            AV8servicessdt.gxTpr_Body = StringUtil.Format( "{\"text\":\"%1\"}", System.Web.HttpUtility.JavaScriptStringEncode( AV9texto), "", "", "", "", "", "", "", "");
             GXt_SdtsdtSessao1 = AV15sdtSessao;
             new getsessaoweb(context ).execute( out  GXt_SdtsdtSessao1) ;
             AV15sdtSessao = GXt_SdtsdtSessao1;
