@@ -85,7 +85,7 @@ namespace ErpStub
          else if ( call.Name.LocalName == "INSEREABORDS" )
          {
             Record(call.ToString(SaveOptions.DisableFormatting));
-            string client = call.Descendants().Where(e => e.Name.LocalName == "CODCLI").Select(e => e.Value).FirstOrDefault();
+            string client = Field(call, "CODCLI");
             result = users.Descendants("STCLI").Any(c => (string)c.Element("CODCLI") == client) ? "true" : "false";
          }
          else
@@ -96,7 +96,7 @@ namespace ErpStub
 
       static string Field( XElement call, string name )
       {
-         return call.Elements().Where(e => e.Name.LocalName == name).Select(e => e.Value).FirstOrDefault();
+         return call.Descendants().Where(e => e.Name.LocalName == name).Select(e => e.Value).FirstOrDefault();
       }
 
       static void Record( string entry )
