@@ -11,8 +11,6 @@ using System;
 			using GeneXus.Http;
 			using GeneXus.Http.Client;
 			using GeneXus.Procedure;
-			using System.Xml.Serialization;
-			using System.ServiceModel;
 			using System.Web.UI.WebControls;
 			using System.Web.UI.HtmlControls;
 			using System.Web;
