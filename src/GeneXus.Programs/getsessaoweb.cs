@@ -119,10 +119,10 @@ namespace GeneXus.Programs {
             }
             getsessaoweb worker = new getsessaoweb(context) ;
             worker.IsMain = RunAsMain ;
-            SdtsdtSessao BackMsgLst = sdtsessao.sdt;
-            worker.execute(out BackMsgLst );
+            SdtsdtSessao sdtsessao0 = sdtsessao.sdt;
+            worker.execute(out sdtsessao0 );
             worker.cleanup( );
-            sdtsessao = new SdtsdtSessao_RESTInterface(BackMsgLst) ;
+            sdtsessao = new SdtsdtSessao_RESTInterface(sdtsessao0) ;
          }
          catch ( Exception e )
          {

@@ -122,12 +122,12 @@ using System;
 				{
 				   Guid gxTv_SdtPerda_Perdaguid  = StringUtil.StrToGuid(sA123PerdaGuid);
 				   SdtPerda obj = new SdtPerda(context);
-				   bool createMode = RestParameter("check", "true");
+				   bool checkMode = RestParameter("check", "true");
 				   bool insertOrUpdate = RestParameter("insertorupdate", "true");
 				   SdtPerda_RESTInterface result = new SdtPerda_RESTInterface(obj);
 				   result.CopyFrom(entity); 
 				   obj.gxTpr_Perdaguid = gxTv_SdtPerda_Perdaguid;
-				   if (createMode)
+				   if (checkMode)
 				   {
 				      obj.Check();
 				   }
@@ -142,7 +142,7 @@ using System;
 				   obj.trn.IsMain = true;
 				   if (obj.Success())
 				   {
-					  if (!createMode)
+					  if (!checkMode)
 					  {
 						 obj.trn.context.CommitDataStores();
 						 SetStatusCode(System.Net.HttpStatusCode.Created);
@@ -181,7 +181,7 @@ using System;
 				   Guid gxTv_SdtPerda_Perdaguid  = StringUtil.StrToGuid(sA123PerdaGuid);
 				   SdtPerda obj = new SdtPerda(context);
 				   SdtPerda_RESTInterface result = new SdtPerda_RESTInterface(obj);
-				   bool createMode = RestParameter("check", "true");
+				   bool checkMode = RestParameter("check", "true");
 				   obj.Load(gxTv_SdtPerda_Perdaguid);
 				   if (entity != null && entity.Hash != result.Hash)
 				   {
@@ -191,7 +191,7 @@ using System;
 				   {
 				      result.CopyFrom(entity); 
 				      obj.gxTpr_Perdaguid = gxTv_SdtPerda_Perdaguid;
-				      if (createMode)
+				      if (checkMode)
 				      {
 				         obj.Check();
 				      }
@@ -202,7 +202,7 @@ using System;
 				      obj.trn.IsMain = true;
 				      if (obj.Success())
 				      {
-				         if (!createMode)
+				         if (!checkMode)
 				         {
 				            obj.trn.context.CommitDataStores();
 				         }
