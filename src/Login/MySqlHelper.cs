@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using System.Data;
 using MySql.Data.MySqlClient;
 using System.Configuration;
@@ -55,9 +54,9 @@ namespace Login
 
             mysqlcon.Open();
 
-            MySqlDataAdapter adatper = new MySqlDataAdapter(mysqlcom);
+            MySqlDataAdapter adapter = new MySqlDataAdapter(mysqlcom);
             DataSet ds = new DataSet();
-            adatper.Fill(ds);
+            adapter.Fill(ds);
 
             mysqlcon.Close();
 

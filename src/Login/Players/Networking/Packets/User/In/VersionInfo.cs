@@ -9,7 +9,7 @@ namespace Login.Players.Networking.Packets.User.In
 {
     public static class VersionInfo
     {
-        [PacketHandler("Player", (ushort)0x301)]
+        [PacketHandler("Player", 0x301)]
         public static void Handle(PlayerConnection client, InPacket packet)
         {
             using (VerionAllowed verionAllowedPacket = new VerionAllowed(true))

@@ -9,9 +9,9 @@ namespace Login.Players.Networking.Packets.User.Out
         public VerionAllowed(bool isAllowed)
         {
             if (isAllowed)
-                WriteInt16((short)1);
+                WriteInt16(1);
             else
-                WriteInt16((short)0);
+                WriteInt16(0);
         }
     }
 }
