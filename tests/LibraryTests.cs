@@ -19,6 +19,14 @@ public class LibraryTests
         }
         DataTable table = helper.GetDataTable("SELECT UserID FROM accounts WHERE UserID = 'helper'");
         Assert.Equal("helper", table.Rows[0]["UserID"]);
+        // a failing statement gives its connection back to the pool
+        object connected = helper.GetDataTable("SHOW STATUS LIKE 'Threads_connected'").Rows[0][1];
+        for (int i = 0; i < 3; i++)
+        {
+            Assert.ThrowsAny<MySqlException>(() => helper.ExecuteNonQuery("DELETE FROM nowhere"));
+            Assert.ThrowsAny<MySqlException>(() => helper.GetDataTable("SELECT * FROM nowhere"));
+        }
+        Assert.Equal(connected, helper.GetDataTable("SHOW STATUS LIKE 'Threads_connected'").Rows[0][1]);
     }
 
     [Fact]

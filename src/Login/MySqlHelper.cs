@@ -20,17 +20,21 @@ namespace Login
         public void ExecuteNonQuery(string M_str_sqlstr)//执行sql函数，定义一个函数ExecuteNonQuery(string M_str_sqlstr)将SQL语句作为参数
         {
             MySqlConnection mysqlcon = this.GetMysqlCon();
+            try
+            {
+                mysqlcon.Open();
 
-            mysqlcon.Open();
+                //字符串M_str_sqlstr为所执行的SQL语句，mysqlcon为数据库连接
+                MySqlCommand mysqlcom = new MySqlCommand(M_str_sqlstr, mysqlcon);
 
-            //字符串M_str_sqlstr为所执行的SQL语句，mysqlcon为数据库连接
-            MySqlCommand mysqlcom = new MySqlCommand(M_str_sqlstr, mysqlcon);
-
-            mysqlcom.ExecuteNonQuery();
-            mysqlcom.Dispose();
-
-            mysqlcon.Close();
-            mysqlcon.Dispose();
+                mysqlcom.ExecuteNonQuery();
+                mysqlcom.Dispose();
+            }
+            finally
+            {
+                mysqlcon.Close();
+                mysqlcon.Dispose();
+            }
         }
 
         public MySqlDataReader GetMysqlRead(string M_str_sqlstr)//执行带数据库返回值的函数，定义一个函数GetMysqlRead(string M_str_sqlstr)将SQL语句作为参数
@@ -52,13 +56,19 @@ namespace Login
             MySqlConnection mysqlcon = this.GetMysqlCon();
             MySqlCommand mysqlcom = new MySqlCommand(M_str_sqlstr, mysqlcon);
 
-            mysqlcon.Open();
-
-            MySqlDataAdapter adapter = new MySqlDataAdapter(mysqlcom);
             DataSet ds = new DataSet();
-            adapter.Fill(ds);
+            try
+            {
+                mysqlcon.Open();
 
-            mysqlcon.Close();
+                MySqlDataAdapter adapter = new MySqlDataAdapter(mysqlcom);
+                adapter.Fill(ds);
+            }
+            finally
+            {
+                mysqlcon.Close();
+                mysqlcon.Dispose();
+            }
 
             return ds.Tables[0];
         }
