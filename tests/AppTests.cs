@@ -75,6 +75,8 @@ public class AppTests
    {
       string parms = new GeneXus.Programs.wwpbaseobjects.dvmessagenotification().executeUdp("Título", "Diga \"oi\"", "success", "", 300, 0, "N", "na", 0.5m, "na", 3000, "na", "na", "na", "", "N", "N", 0, "na", "na", "na", "na", "na", "", "", "na", 0, "na", "na", "", "");
       Assert.Equal("{\"title\":\"Título\",\"text\":\"Diga oi\",\"type\":\"success\",\"width\":\"300\",\"opacity\":\".5\",\"delay\":\"3000\",}", parms);
+      parms = new GeneXus.Programs.wwpbaseobjects.dvmessagenotification().executeUdp("", "", "", "", 0, 0, "", "na", 0, "na", 0, "na", "na", "na", "", "", "", 0, "na", "na", "na", "na", "na", "", "", "na", 0.5m, "na", "na", "", "");
+      Assert.Contains("\"nonblock\": {\"nonblock_opacity\":\".5\",}", parms);
    }
 
    [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using GeneXus.Http;
 using GeneXus.Programs;
@@ -41,6 +42,9 @@ public class ErpTests
       Db.Exec("UPDATE EmpresaFilial SET EmpresaFilialUrl = 'https://127.0.0.1:8089/' WHERE EmpresaFilialCod = '09.04'");
       Assert.NotEqual("", new loginwsweb().executeUdp("09.04", "maria", "123"));
       Assert.Equal(0, Rows());
+      // every branch reports the failed call
+      Db.Exec("DELETE FROM EmpresaFilial WHERE EmpresaFilialCod = '04.03'; INSERT INTO EmpresaFilial SELECT '04.03', EmpresaFilialNome, EmpresaEmpresa, EmpresaFilialHost, EmpresaFiliaPort, EmpresaFilialBaseUrl, EmpresaFilialUrl FROM EmpresaFilial WHERE EmpresaFilialCod = '09.04'");
+      Assert.Equal(new loginwsweb().executeUdp("09.04", "maria", "123"), new loginwsweb().executeUdp("04.03", "maria", "123"));
       Db.Exec("UPDATE EmpresaFilial SET EmpresaFilialUrl = '' WHERE EmpresaFilialCod = '09.04'");
       Assert.Equal("", new loginwsweb().executeUdp("09.04", "maria", "123"));
       Assert.Equal("", new loginwsweb().executeUdp("09.04", "maria", "123"));
@@ -121,5 +125,15 @@ public class ErpTests
                Assert.Equal("{\"ok\":true}|0", result + "|" + messages.Count);
          }
       }
+      // a server that never answers is left after the call's timeout
+      TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
+      silent.Start();
+      DateTime start = DateTime.Now;
+      string none;
+      GXBaseCollection<SdtMessages_Message> timedOut;
+      new servicoshttp().execute(new SdtservicesSdt { gxTpr_Host = "127.0.0.1", gxTpr_Port = ((IPEndPoint)silent.LocalEndpoint).Port, gxTpr_Timeout = 1 }, "GET", "/", out none, out timedOut);
+      silent.Stop();
+      Assert.True(DateTime.Now - start < TimeSpan.FromSeconds(10));
+      Assert.Equal("CSR-01", ((SdtMessages_Message)timedOut.Item(1)).gxTpr_Id);
    }
 }

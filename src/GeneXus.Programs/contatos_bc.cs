@@ -1059,9 +1059,9 @@ namespace GeneXus.Programs {
       public void Load( )
       {
          AnyError = 0;
-         context.GX_msglist.removeAllItems();
          BackMsgLst = context.GX_msglist;
          context.GX_msglist = LclMsgLst;
+         context.GX_msglist.removeAllItems();
          RowToVars5( bcContatos, 0) ;
          ScanKeyStart055( ) ;
          if ( RcdFound5 == 0 )

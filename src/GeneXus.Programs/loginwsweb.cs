@@ -118,6 +118,13 @@ namespace GeneXus.Programs {
                if (true) return;
             }
             AV22mz0403STUSRS = AV21MZ040301.usrlst(AV38SecUsername, AV39SecUserPassword);
+            /* Execute user subroutine: S131 */
+            S131 ();
+            if ( returnInSub )
+            {
+               this.cleanup();
+               if (true) return;
+            }
             AV14IsOk = AV18mz01STUSRS.FromJSonString(AV22mz0403STUSRS.ToJSonString(false, true), AV41ErrosWSMessages);
          }
          else if ( StringUtil.StrCmp(AV11EmpresafilialCod, "04.04") == 0 )

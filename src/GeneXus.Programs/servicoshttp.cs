@@ -107,7 +107,7 @@ using System;
 				AV12HttpClient.Port = AV18servicesSdt.gxTpr_Port;
 				AV12HttpClient.Secure = (int)(AV18servicesSdt.gxTpr_Protocol);
 				AV12HttpClient.BaseURL = AV18servicesSdt.gxTpr_Baseurl;
-				AV12HttpClient.Timeout = (int)(AV8sdtconfig.gxTpr_Configtimeout);
+				AV12HttpClient.Timeout = (int)(AV18servicesSdt.gxTpr_Timeout);
 				if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV18servicesSdt.gxTpr_Authentication.gxTpr_Realm)) )
 				{
 					AV12HttpClient.AddAuthentication((int)(AV18servicesSdt.gxTpr_Authentication.gxTpr_Type), AV18servicesSdt.gxTpr_Authentication.gxTpr_Realm, AV18servicesSdt.gxTpr_Authentication.gxTpr_User, AV18servicesSdt.gxTpr_Authentication.gxTpr_Password);
@@ -166,7 +166,7 @@ using System;
 					cleanup();
 					return;
 				}
-				if ( ( AV12HttpClient.StatusCode == 200 || AV12HttpClient.StatusCode == 201 ) && AV30Httpclienterr == 0 )
+				if ( ( AV12HttpClient.StatusCode == 200 || AV12HttpClient.StatusCode == 201 ) && AV13httpClienteErr == 0 )
 				{
 					AV17Result = AV12HttpClient.ToString();
 					new debug(context ).execute(  "Tamanho da string:"+StringUtil.Str( (decimal)(StringUtil.Len(AV17Result)), 10, 0)) ;
@@ -176,7 +176,10 @@ using System;
 					new messageadd(context ).execute(  "CSR-02", AV12HttpClient.ErrDescription, 1, ref  AV15Messages) ;
 					new debug(context ).execute(  "Erro:"+AV12HttpClient.ErrDescription) ;
 				}
-				AV17Result = AV12HttpClient.ToString();
+				else
+				{
+					AV17Result = AV12HttpClient.ToString();
+				}
 				cleanup();
 			}
 

@@ -396,7 +396,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
             }
             else
             {
-               AV31Parms = AV31Parms + "\"nonblock_opacity\":\"" + StringUtil.Trim( StringUtil.Substring( StringUtil.Str( AV29NonBlockOpacity, 2, 1), 2, 2)) + "\"," ;
+               AV31Parms = AV31Parms + "\"nonblock_opacity\":\"" + StringUtil.Trim( StringUtil.Substring( StringUtil.Str( AV29NonBlockOpacity, 3, 1), 2, 2)) + "\"," ;
             }
             AV31Parms += "}," ;
          }
