@@ -200,7 +200,6 @@ using System;
 			public override void initialize( )
 			{
 				AV12HttpClient = new GxHttpClient( context) ;
-				AV8sdtconfig = new SdtsdtConfig(context);
 				AV9servicesProperties = new SdtservicesProperties(context);
 				AV11filename = "";
 				AV29Pgmname = "";
@@ -215,7 +214,6 @@ using System;
 			private int AV27GXV2 ;
 			private int AV28GXV3 ;
 			private int AV13httpClienteErr ;
-			private double AV30Httpclienterr ;
 			private string AV29Pgmname ;
 			private string AV10Description ;
 			private string AV17Result ;
@@ -227,7 +225,6 @@ using System;
 			private GXBaseCollection<SdtMessages_Message> aP4_Messages ;
 			private GXBaseCollection<SdtMessages_Message> AV15Messages ;
 			private GxHttpClient AV12HttpClient ;
-			private SdtsdtConfig AV8sdtconfig ;
 			private SdtservicesProperties AV9servicesProperties ;
 			private SdtservicesSdt AV18servicesSdt ;
 		}
